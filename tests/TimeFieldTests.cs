@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using Stimulsoft.Base.Drawing;
+using Stimulsoft.Base.Services;
 using talreVel;
 using Xunit;
 
@@ -45,5 +46,14 @@ public class TimeFieldTests
     public void GetTimeStringFollowsItsRules(object value, string expected)
     {
         Assert.Equal(expected, TimeField.GetTimeString(value));
+    }
+
+    [Fact]
+    public void ToolboxIconIsABitmapInTimeFieldsAssembly()
+    {
+        var icon = (StiServiceBitmapAttribute)Attribute.GetCustomAttribute(typeof(TimeField), typeof(StiServiceBitmapAttribute));
+        using var stream = icon.Type.Assembly.GetManifestResourceStream(icon.BitmapName);
+        Assert.Equal((int)'B', stream.ReadByte());
+        Assert.Equal((int)'M', stream.ReadByte());
     }
 }
