@@ -61,7 +61,7 @@ namespace talreVel
                         // A fractional numeric value is rounded to the nearest whole second, with
                         // a midpoint going to the even neighbour, so 2.5 becomes 2 and 3.5 becomes
                         // 4.
-                        rawValue = Convert.ToInt64(value);
+                        rawValue = Convert.ToInt64(value is string ? Convert.ToDecimal(value) : value);
                     }
                     catch
                     {
