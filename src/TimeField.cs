@@ -22,8 +22,8 @@ namespace talreVel
             : base(rect)
         {
         }
-        public TimeField(RectangleD rect, string s)
-            : base(rect, s)
+        public TimeField(RectangleD rect, string text)
+            : base(rect, text)
         {
         }
 
