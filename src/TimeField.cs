@@ -9,10 +9,10 @@ using System.Drawing.Design;
 namespace talreVel
 {
     [StiToolbox(true)]
-    [StiServiceBitmap(typeof(talreVel.TimeField), "talreVel.TimeField.bmp")]
+    [StiServiceBitmap(typeof(TimeField), "talreVel.TimeField.bmp")]
     [StiContextTool(typeof(IStiShift))]
     [StiContextTool(typeof(IStiGrowToHeight))]
-    public class TimeField : Stimulsoft.Report.Components.StiText
+    public class TimeField : StiText
     {
         public TimeField()
             : base()
@@ -65,7 +65,7 @@ namespace talreVel
                     }
                     catch
                     {
-                        System.Console.Write(value.GetType());
+                        Console.Write(value.GetType());
                         rawValue = 0;
                     }
                 }
